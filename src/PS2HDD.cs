@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using PFS_HDD_Manager;
 
 /// <summary>
 /// Wraps two command-line utilities: hdl_dump for drive and partition work and pfsshell for files
@@ -67,7 +68,7 @@ class PS2HDD
     {
         PFSShell = new Process();
 
-        PFSShell.StartInfo.FileName = "shell\\pfsshell.exe";
+        PFSShell.StartInfo.FileName = System.IO.Path.Combine("shell", "pfsshell.exe");
         PFSShell.StartInfo.CreateNoWindow = true;
         PFSShell.StartInfo.ErrorDialog = false;
         // UseShellExecute must be false for the three stream redirections to be allowed.
@@ -79,7 +80,7 @@ class PS2HDD
 
         HDLDump = new Process();
 
-        HDLDump.StartInfo.FileName = "shell\\hdl_dump.exe";
+        HDLDump.StartInfo.FileName = System.IO.Path.Combine("shell", "hdl_dump.exe");
         HDLDump.StartInfo.CreateNoWindow = true;
         HDLDump.StartInfo.ErrorDialog = false;
         HDLDump.StartInfo.UseShellExecute = false;

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using File = PFS_HDD_Manager.File;
 
 namespace PFSHDDManager
 {
@@ -104,6 +105,63 @@ namespace PFSHDDManager
                 UpdateView = false;
             }          
         }     
+
+        /// <summary>
+        /// Redraws the console pane from the File on top of PFSHistory, but only while
+        /// UpdatePfsView is set, and clears it at the end as ViewPath does. The children are
+        /// re-read from the disk first (the partition table at device level, pfsshell below it),
+        /// so every handler that calls this shows its change.
+        /// </summary>
+        private void ViewPFSPath()
+        {
+            if (UpdatePfsView)
+            {
+                PFS_View.Clear();
+                File Top = PFSHistory.Peek();
+                try
+                {
+                    if (Top.Type == File.Types.Device)
+                    {
+                        HDD.Query_Part(CurrDev);
+                    }
+                    else
+                    {
+                        HDD.Query_File_Path(Top);
+                    }
+
+                    // A disk that is not a PS2 disk has no children, so the pane stays empty.
+                    foreach (File Child in Top.Childs ?? new List<File>())
+                    {
+                        // Icon indices count back from the end of the image list, as in
+                        // ViewPath: memory card, Game, file, folder.
+                        int Count = PFS_View.LargeImageList.Images.Count;
+                        switch (Child.Type)
+                        {
+                            case File.Types.Game:
+                                PFS_View.Items.Add(Child.Name, Count - 3);
+                                break;
+                            case File.Types.File:
+                                PFS_View.Items.Add(Child.Name, Count - 2);
+                                break;
+                            case File.Types.Folder:
+                                PFS_View.Items.Add(Child.Name, Count - 1);
+                                break;
+                            default:
+                                PFS_View.Items.Add(Child.Name, Count - 4);
+                                break;
+                        }
+                    }
+                }
+                catch (InvalidCastException ex)
+                {
+                    // Query_File_Path throws "Not PFS Partition" for an unformatted partition.
+                    MessageBox.Show(ex.Message);
+                }
+                TXTBX_PATH2.Text = Top.Type == File.Types.Device ? Top.Name : Top.Path;
+
+                UpdatePfsView = false;
+            }
+        }
 
         private void MainForm_Load(object sender, EventArgs e)
         {
@@ -605,5 +663,77 @@ namespace PFSHDDManager
                 }
             }
         }    
+
+        private void CreatePartitionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            InputBox partname = new InputBox();
+            if (partname.Show("Partition Name:") == System.Windows.Forms.DialogResult.OK)
+            {
+                InputBox partsize = new InputBox();
+                if (partsize.Show("Size (MB):") == System.Windows.Forms.DialogResult.OK)
+                {
+                    try
+                    {
+                        // The new partition is formatted at once, so it can be opened.
+                        HDD.PFS_Mkfs(HDD.PFS_Mkpart(CurrDev, partname.Text, int.Parse(partsize.Text)));
+                    }
+                    catch (Exception ex) when (ex is InvalidCastException || ex is FormatException || ex is OverflowException)
+                    {
+                        // A size that is not a power of two, or not a number, changes nothing.
+                        MessageBox.Show(ex.Message);
+                    }
+                    UpdatePfsView = true;
+                    ViewPFSPath();
+                }
+            }
+        }
+
+        private void RemoveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in PFS_View.SelectedItems)
+            {
+                Remove(PFSHistory.Peek().GetChildName(item.Text));
+            }
+            UpdatePfsView = true;
+            ViewPFSPath();
+        }
+
+        /// <summary>
+        /// Removes a console-drive entry. A folder is emptied first, walked as Get walks it,
+        /// because rmdir takes only an empty folder. Partitions and games go through hdl_dump,
+        /// which refuses a system partition.
+        /// </summary>
+        private void Remove(File Origin)
+        {
+            switch (Origin.Type)
+            {
+                case File.Types.Folder:
+                    {
+                        foreach (var Child in Origin.Childs)
+                        {
+                            Remove(Child);
+                        }
+                        HDD.PFS_RmDir(Origin);
+                        break;
+                    }
+                case File.Types.File:
+                    {
+                        HDD.PFS_RM(Origin);
+                        break;
+                    }
+                default:
+                    {
+                        try
+                        {
+                            HDD.HDL_Remove(Origin);
+                        }
+                        catch (InvalidCastException ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
+                        break;
+                    }
+            }
+        }
     }   
 }

@@ -336,6 +336,7 @@ class PS2HDD
     {
         HDLDump.StartInfo.Arguments = "initialize " + Dev.Name;
         HDLDump.Start();
+        HDLDump.WaitForExit();
         // The list is re-queried so that it reflects the newly initialized disk.
         this.devices.Clear();
         this.Query();

@@ -270,7 +270,37 @@ namespace PFSHDDManager
         
         private void BTN_GO2_Click(object sender, EventArgs e)
         {
-                       
+            if (CurrDev != null)
+            {
+                // The typed path, as ViewPFSPath writes it ("PART/folder/sub"), is walked down from
+                // the disk, so the history holds every level and BACK2 climbs back to the disk. A
+                // partition is listed on the way, since that lists all it holds. A name that isn't
+                // there, or a partition that isn't formatted, leaves the pane as it was.
+                List<File> Levels = new List<File> { CurrDev.DevFile };
+                try
+                {
+                    foreach (string Name in TXTBX_PATH2.Text.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        File Next = Levels.Last().GetChildName(Name);
+                        if (Next == null || Next.Type == File.Types.File || Next.Type == File.Types.Game)
+                        {
+                            return;
+                        }
+                        if (Next.Type != File.Types.Folder)
+                        {
+                            HDD.Query_File_Path(Next);
+                        }
+                        Levels.Add(Next);
+                    }
+                }
+                catch (InvalidCastException)
+                {
+                    return;
+                }
+                PFSHistory = new Stack<File>(Levels);
+                UpdatePfsView = true;
+                ViewPFSPath();
+            }
         }
 
         private void ListPS2HDD()
@@ -302,6 +332,8 @@ namespace PFSHDDManager
                                 if (MessageBox.Show("allright then", "Error", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                                 {
                                     HDD.InitDev(CurrDev);
+                                    // The re-query made new Devices, so the disk is taken anew.
+                                    CurrDev = HDD.GetDevByName(CurrDev.Name);
                                 }
                             }
                             
@@ -316,6 +348,7 @@ namespace PFSHDDManager
 
             // The device root is pushed whether or not the drive was initialised, so browsing
             // starts at that device.
+            PFSHistory.Clear();
             PFSHistory.Push(CurrDev.DevFile);
             UpdatePfsView = true;
             ViewPFSPath();

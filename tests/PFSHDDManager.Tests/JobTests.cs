@@ -143,6 +143,11 @@ namespace PFSHDDManager.Tests
                 Assert.Empty(H.Items("PFS_View"));
                 H.Find<Button>("BTN_BACK2").PerformClick();
                 Assert.Equal(4, H.Items("PFS_View").Length);
+
+                // Another disk starts a new history: BACK doesn't reach the one before.
+                H.PickDisk("hdd1:");
+                H.Find<Button>("BTN_BACK2").PerformClick();
+                Assert.Equal("hdd1:", H.Find<TextBox>("TXTBX_PATH2").Text);
             }
         }
 

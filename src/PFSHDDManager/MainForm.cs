@@ -658,9 +658,11 @@ namespace PFSHDDManager
         private void ReInitializeDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
-                // This acts on the entry on top of PFSHistory, which may be below the device root
-                // if the user has browsed into it.
+                // PFS_Initialize blanks the whole disk of the entry on top of PFSHistory, so the
+                // levels below the disk are gone and the history goes back to the disk alone.
                 HDD.PFS_Initialize(PFSHistory.Peek());
+                PFSHistory.Clear();
+                PFSHistory.Push(CurrDev.DevFile);
                 UpdatePfsView = true;
                 ViewPFSPath();           
         }

@@ -288,8 +288,10 @@ namespace PFSHDDManager.Tests
             {
                 H.Start();
                 H.PickDisk("hdd0:");
+                H.DoubleClick("PFS_View", "PART");
                 H.Menu("reInitializeDeviceToolStripMenuItem").PerformClick();
                 Assert.Equal(new[] { "__mbr", "__net", "__system", "__sysconf", "__common" }, H.Items("PFS_View"));
+                Assert.Equal("hdd0:", H.Find<TextBox>("TXTBX_PATH2").Text);
                 Assert.Equal(new[] { "__common", "__net", "__sysconf", "__system" }, Directory.GetDirectories(H.Disk("hdd0/pfs")).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
             }
         }

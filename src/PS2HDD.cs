@@ -171,8 +171,9 @@ class PS2HDD
                 output = LastLine;
                 if (!LastLine.Contains("Total "))
                 {
-                    // These are the four characters after "0x". Only 1337, 0001 and 0100 are
-                    // mapped below.
+                    // These are the four characters after "0x". 1337 is a game and 0100 a PFS
+                    // partition; 0001 and any other type, such as a Linux partition, are
+                    // partitions without PFS.
                     temppart.Type = output.Substring(2, 4);
                     // Columns 20 to 28 hold the size. A trailing "MB" is stripped before parsing,
                     // so the value is in megabytes.
@@ -195,6 +196,11 @@ class PS2HDD
                     {
                         File tmp = Dev.DevFile;
                         File = new File(temppart.Name, File.Types.Partition, tmp, tmp);
+                    }
+                    else
+                    {
+                        File tmp = Dev.DevFile;
+                        File = new File(temppart.Name, File.Types.PartitionNull, tmp, tmp);
                     }
                     // A partition is its own PartRoot and its Path is just its name. Child paths
                     // are built as "NAME/child", so the text after the first "/" is the path
@@ -493,7 +499,7 @@ class PS2HDD
     {
         PFSShell.Start();
         PFSShell.StandardInput.WriteLine("device " + File.Root.Name);
-        PFSShell.StandardInput.WriteLine("mount " + File.PartRoot.Name);
+        PFSShell.StandardInput.WriteLine("mount \"" + File.PartRoot.Name + "\"");
         PFSShell.StandardInput.WriteLine("rmdir \"" + File.Path.Substring(File.Path.IndexOf("/")) + "\"");
         PFSShell.StandardInput.WriteLine("exit");
         output = PFSShell.StandardOutput.ReadToEnd();
@@ -506,7 +512,7 @@ class PS2HDD
     {
         PFSShell.Start();
         PFSShell.StandardInput.WriteLine("device " + Origin.Root.Name);
-        PFSShell.StandardInput.WriteLine("mount " + Origin.PartRoot.Name);
+        PFSShell.StandardInput.WriteLine("mount \"" + Origin.PartRoot.Name + "\"");
         // With a folder parent the shell changes into that folder. Otherwise it stays at the
         // partition root.
         if (Origin.Parent.Type == File.Types.Folder)
@@ -529,14 +535,14 @@ class PS2HDD
     {
         PFSShell.Start();
         PFSShell.StandardInput.WriteLine("device " + Dev.Name);
-        PFSShell.StandardInput.WriteLine("mount " + Part);
-        PFSShell.StandardInput.WriteLine("cd " + Orig);
-        PFSShell.StandardInput.WriteLine("lcd " + Dest);
+        PFSShell.StandardInput.WriteLine("mount \"" + Part + "\"");
+        PFSShell.StandardInput.WriteLine("cd \"" + Orig + "\"");
+        PFSShell.StandardInput.WriteLine("lcd \"" + Dest + "\"");
         
         // All names are fetched in a single shell session.
         foreach (string str in Names)
         {
-            PFSShell.StandardInput.WriteLine("get " + str);
+            PFSShell.StandardInput.WriteLine("get \"" + str + "\"");
         }
         PFSShell.StandardInput.WriteLine("exit");
 

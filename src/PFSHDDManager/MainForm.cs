@@ -225,10 +225,13 @@ namespace PFSHDDManager
         {
             try
             {
-                // Pop on an empty stack throws InvalidOperationException, and so does Peek inside
-                // ViewPath once the last entry is gone. Both are swallowed, so BACK at the bottom
-                // does nothing.
-                DirInfoHistory.Pop();
+                // The first folder stays at the bottom of DirInfoHistory, so BACK there only
+                // redraws it and the other handlers can still Peek it. Before any folder is shown,
+                // Peek inside ViewPath throws InvalidOperationException, which is swallowed.
+                if (DirInfoHistory.Count > 1)
+                {
+                    DirInfoHistory.Pop();
+                }
                 UpdateView = true;
                 ViewPath();
             } catch (System.Exception) { }
@@ -640,7 +643,7 @@ namespace PFSHDDManager
                 {
                     if (file.Extension.ToUpper() != ".ISO" && file.Extension.ToUpper() != ".CUE")
                     {
-                        HDD.PFS_Put(SOURCE.FullName, file.Name, DEST);
+                        HDD.PFS_Put(SOURCE.FullName.Replace(@"\", "/"), file.Name, DEST);
                     }
                     else
                     {

@@ -63,6 +63,9 @@ namespace PFSHDDManager.Tests
                 Assert.Equal(Drive, H.Items("Path_View"));
                 H.Find<Button>("BTN_BACK").PerformClick();
                 Assert.Equal(Drive, H.Items("Path_View"));
+                // BACK at the bottom kept the drive, so its folders can still be entered.
+                H.DoubleClick("Path_View", Drive[0]);
+                Assert.NotEqual(Drive, H.Items("Path_View"));
             }
         }
 
@@ -71,9 +74,10 @@ namespace PFSHDDManager.Tests
         {
             using (var H = new Harness())
             {
+                System.IO.File.AppendAllText(H.Disk("hdd0/toc"), "0x0083 128 linux\n");
                 H.Start();
                 H.PickDisk("hdd0:");
-                Assert.Equal(new[] { "__mbr", "PART", "RAW", "GAME" }, H.Items("PFS_View"));
+                Assert.Equal(new[] { "__mbr", "PART", "RAW", "GAME", "linux" }, H.Items("PFS_View"));
                 Assert.Equal("hdd0:", H.Find<TextBox>("TXTBX_PATH2").Text);
                 Assert.Equal(0, H.Icon("PFS_View", "PART"));
                 Assert.Equal(1, H.Icon("PFS_View", "GAME"));
@@ -209,6 +213,15 @@ namespace PFSHDDManager.Tests
                 Assert.Equal("inner", System.IO.File.ReadAllText(Path.Combine(H.Local, "folder", "inner.txt")));
                 Assert.Equal("file", System.IO.File.ReadAllText(Path.Combine(H.Local, "file.txt")));
                 Assert.Contains("file.txt", H.Items("Path_View"));
+
+                // A partition whose name holds a space.
+                H.Write("shell/devices/hdd0/pfs/MY PART/x.txt", "x");
+                System.IO.File.AppendAllText(H.Disk("hdd0/toc"), "0x0100 128 MY PART\n");
+                H.Find<Button>("BTN_BACK2").PerformClick();
+                H.DoubleClick("PFS_View", "MY PART");
+                H.Select("PFS_View", "x.txt");
+                H.Find<Button>("BTN_Get").PerformClick();
+                Assert.Equal("x", System.IO.File.ReadAllText(Path.Combine(H.Local, "x.txt")));
             }
         }
 
@@ -249,6 +262,8 @@ namespace PFSHDDManager.Tests
         {
             using (var H = new Harness())
             {
+                H.Write("shell/devices/hdd0/pfs/MY PART/dir/y.txt", "y");
+                System.IO.File.AppendAllText(H.Disk("hdd0/toc"), "0x0100 128 MY PART\n");
                 H.Start();
                 H.PickDisk("hdd0:");
                 H.DoubleClick("PFS_View", "PART");
@@ -261,7 +276,13 @@ namespace PFSHDDManager.Tests
                 H.Select("PFS_View", "__mbr", "GAME");
                 H.Menu("RemoveToolStripMenuItem").PerformClick();
                 Assert.Equal(new[] { "not allowed" }, H.Messages);
-                Assert.Equal(new[] { "__mbr", "PART", "RAW" }, H.Items("PFS_View"));
+                Assert.Equal(new[] { "__mbr", "PART", "RAW", "MY PART" }, H.Items("PFS_View"));
+
+                // A folder in a partition whose name holds a space.
+                H.DoubleClick("PFS_View", "MY PART");
+                H.Select("PFS_View", "dir");
+                H.Menu("RemoveToolStripMenuItem").PerformClick();
+                Assert.Empty(Directory.GetFileSystemEntries(H.Disk("hdd0/pfs/MY PART")));
             }
         }
 

@@ -12,30 +12,26 @@ namespace PFS_HDD_Manager
         [STAThread]
         internal static int Main(string[] argv)
         {
-            // Holds the form only once Run starts, so the finally block has nothing to dispose if
-            // construction is the step that throws.
-            PFSHDDManager.MainForm mainForm = null;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            PFSHDDManager.MainForm mainForm2 = new PFSHDDManager.MainForm();
-            bool flag = false;
+            PFSHDDManager.MainForm mainForm = new PFSHDDManager.MainForm();
+            bool RunEnded = false;
             try
             {
-                mainForm = mainForm2;
                 Application.Run(mainForm);
-                flag = true;
+                RunEnded = true;
             }
             finally
             {
                 // Disposes here only when Run threw; on normal exit the dispose after the finally
                 // handles it instead.
-                if (!flag)
+                if (!RunEnded)
                 {
-                    ((System.IDisposable)mainForm)?.Dispose();
+                    mainForm.Dispose();
                 }
             }
 
-            ((System.IDisposable)mainForm)?.Dispose();
+            mainForm.Dispose();
             return 0;
         }
     }

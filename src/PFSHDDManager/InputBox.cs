@@ -147,24 +147,9 @@ namespace PFSHDDManager
         public DialogResult Show(string prompt, string defaultText)
         {
             this.LBL_TXT.Text = prompt;
-            Point Loc = new Point(this.LBL_TXT.Location.X + this.LBL_TXT.Size.Width, this.TXTBX_Input.Location.Y);
-            this.TXTBX_Input.Location = Loc;
-
-            Point Loc2 = this.TXTBX_Input.Location;
-            Size sz2 = this.TXTBX_Input.Size;
-
-            Size sz3 = this.BTN_Cancel.Size;
-            int num = Loc2.X - sz3.Width;
-
-            Point Point = new Point( sz2.Width + num, 32);
-            this.BTN_Cancel.Location = Point;
-
-            Point LocBTN_C = this.BTN_Cancel.Location;
-            Point Point2 = this.BTN_Cancel.Location;
-            Size sz5 = this.BTN_OK.Size;
-            Point Loc3 = new Point(Point2.X - sz5.Width, LocBTN_C.Y);
-
-            this.BTN_OK.Location = Loc3;
+            this.TXTBX_Input.Location = new Point(this.LBL_TXT.Location.X + this.LBL_TXT.Size.Width, this.TXTBX_Input.Location.Y);
+            this.BTN_Cancel.Location = new Point(this.TXTBX_Input.Location.X + this.TXTBX_Input.Size.Width - this.BTN_Cancel.Size.Width, 32);
+            this.BTN_OK.Location = new Point(this.BTN_Cancel.Location.X - this.BTN_OK.Size.Width, this.BTN_Cancel.Location.Y);
 
             // This raises TextChanged, so OK's enabled state matches the default text.
             this.TXTBX_Input.Text = defaultText;
@@ -175,21 +160,9 @@ namespace PFSHDDManager
         public DialogResult Show(string prompt)
         {
             this.LBL_TXT.Text = prompt;
-            Point point = new Point(this.LBL_TXT.Location.X + this.LBL_TXT.Size.Width, this.TXTBX_Input.Location.Y);
-            this.TXTBX_Input.Location = point;
-            Point location = this.TXTBX_Input.Location;
-            Size size = this.TXTBX_Input.Size;
-            Size size2 = this.BTN_Cancel.Size;
-            int num = location.X - size2.Width;
-
-            Point point2 = new Point(size.Width + num, 32);
-            this.BTN_Cancel.Location = point2;
-
-            Point location2 = this.BTN_Cancel.Location;
-            Point location3 = this.BTN_Cancel.Location;
-            Size size3 = this.BTN_OK.Size;
-            Point point3 = new Point(location3.X - size3.Width, location2.Y);
-            this.BTN_OK.Location = point3;
+            this.TXTBX_Input.Location = new Point(this.LBL_TXT.Location.X + this.LBL_TXT.Size.Width, this.TXTBX_Input.Location.Y);
+            this.BTN_Cancel.Location = new Point(this.TXTBX_Input.Location.X + this.TXTBX_Input.Size.Width - this.BTN_Cancel.Size.Width, 32);
+            this.BTN_OK.Location = new Point(this.BTN_Cancel.Location.X - this.BTN_OK.Size.Width, this.BTN_Cancel.Location.Y);
             this.ShowDialog();
             return this.DialogResult;
         }

@@ -101,11 +101,10 @@ class PS2HDD
         HDLDump.StartInfo.Arguments = "query";
         HDLDump.Start();
 
-        string Output = HDLDump.StandardOutput.ReadToEnd();
-        output = Output;
-        StringReader = new System.IO.StringReader(Output);
+        output = HDLDump.StandardOutput.ReadToEnd();
+        StringReader = new System.IO.StringReader(output);
 
-        PS2HDD.Device RetDev = new PS2HDD.Device();
+        PS2HDD.Device RetDev;
         do
         {
             RetDev = new PS2HDD.Device();
@@ -157,12 +156,11 @@ class PS2HDD
             HDLDump.Start();
             string LastLine;
 
-            string Toc = HDLDump.StandardOutput.ReadToEnd();
-            output = Toc;
+            output = HDLDump.StandardOutput.ReadToEnd();
             // Parsing starts at the first "0x". Output without it makes IndexOf return -1 and
             // Substring throw.
-            System.IO.StringReader TocReader = new System.IO.StringReader(output.Substring(Toc.IndexOf("0x")));
-            PS2HDD.Partition temppart = new PS2HDD.Partition();
+            System.IO.StringReader TocReader = new System.IO.StringReader(output.Substring(output.IndexOf("0x")));
+            PS2HDD.Partition temppart;
 
             do
             {
@@ -184,23 +182,19 @@ class PS2HDD
                     File File = null;
                     if (temppart.Type.Contains("1337"))
                     {
-                        File tmp = Dev.DevFile;
-                        File = new File(temppart.Name, File.Types.Game, tmp, tmp);
+                        File = new File(temppart.Name, File.Types.Game, Dev.DevFile, Dev.DevFile);
                     }
                     else if (temppart.Type.Contains("0001"))
                     {
-                        File tmp = Dev.DevFile;
-                        File = new File(temppart.Name, File.Types.PartitionNull, tmp, tmp);
+                        File = new File(temppart.Name, File.Types.PartitionNull, Dev.DevFile, Dev.DevFile);
                     }
                     else if (temppart.Type.Contains("0100"))
                     {
-                        File tmp = Dev.DevFile;
-                        File = new File(temppart.Name, File.Types.Partition, tmp, tmp);
+                        File = new File(temppart.Name, File.Types.Partition, Dev.DevFile, Dev.DevFile);
                     }
                     else
                     {
-                        File tmp = Dev.DevFile;
-                        File = new File(temppart.Name, File.Types.PartitionNull, tmp, tmp);
+                        File = new File(temppart.Name, File.Types.PartitionNull, Dev.DevFile, Dev.DevFile);
                     }
                     // A partition is its own PartRoot and its Path is just its name. Child paths
                     // are built as "NAME/child", so the text after the first "/" is the path
@@ -230,8 +224,6 @@ class PS2HDD
         PFSShell.Start();
         PFSShell.StandardInput.WriteLine("device " + File.Root.Name);
         PFSShell.StandardInput.WriteLine("mount \"" + File.PartRoot.Name + "\"");
-
-        string subs = File.Path.Substring(File.Path.IndexOf("/") + 1);
 
         if (File.Type == File.Types.Folder)
         {
@@ -378,11 +370,7 @@ class PS2HDD
 
         else if (output.Contains("Operation is not allowed"))
         {
-            try
-            {
-                throw new InvalidCastException("not allowed");
-            }
-            finally { }
+            throw new InvalidCastException("not allowed");
         }
         return true;
     }
@@ -411,9 +399,7 @@ class PS2HDD
         // The size is in MB and must be a power of two. For 128, log2 is exactly 7, so the
         // difference is 0. For 100, log2 is about 6.64, so the difference is about -0.64 and the
         // call throws. A size of 0 gives NaN and negative sizes give NaN, so both throw too.
-        double Temporal = Convert.ToDouble(Size);
-        double dsad = Math.Floor(Math.Log(Temporal, 2)) - Math.Log((double)Temporal, 2);
-        if (dsad != 0)
+        if (Math.Floor(Math.Log(Size, 2)) - Math.Log(Size, 2) != 0)
         {
             throw new InvalidCastException("The size is not a power of two!\nOperation Aborted!");
         }
@@ -431,11 +417,9 @@ class PS2HDD
         {
             throw new InvalidCastException("Error");
         }
-        var tmpfile = dev.DevFile;
-
         // The new partition is added as unformatted (PartitionNull) under the device file.
         // Dev.Partitions is not updated.
-        File = new File(Name, File.Types.PartitionNull, tmpfile, tmpfile);
+        File = new File(Name, File.Types.PartitionNull, dev.DevFile, dev.DevFile);
 
         dev.DevFile.Childs.Add(File);
         return File;
@@ -581,20 +565,19 @@ class PS2HDD
     }
     public void PFS_RM(File File)
     {
-        string Path = File.Path;
-        string Paret = Path;
+        string ParentPath = File.Path;
         if (File.Parent.Type != File.Types.Partition)
         {
             // This yields the parent folder inside the partition. For example, "PART/a/b/f.txt"
             // becomes "a/b/f.txt" and then "a/b".
-            Paret = Paret.Substring(Path.IndexOf("/") + 1);
-            Paret = Paret.Substring(0, Paret.LastIndexOf("/"));
+            ParentPath = ParentPath.Substring(File.Path.IndexOf("/") + 1);
+            ParentPath = ParentPath.Substring(0, ParentPath.LastIndexOf("/"));
         }
 
         PFSShell.Start();
         PFSShell.StandardInput.WriteLine("device " + File.Root.Name);
         PFSShell.StandardInput.WriteLine("mount \"" + File.PartRoot.Name + "\"");
-        PFSShell.StandardInput.WriteLine("cd \"" + Paret + "\"");
+        PFSShell.StandardInput.WriteLine("cd \"" + ParentPath + "\"");
         PFSShell.StandardInput.WriteLine("rm \"" + File.Name + "\"");
         PFSShell.StandardInput.WriteLine("exit");
         PFSShell.WaitForExit();

@@ -78,7 +78,7 @@ namespace PFSHDDManager
             this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.button2 = new System.Windows.Forms.Button();
             this.button3 = new System.Windows.Forms.Button();
-            this.TestStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.GAME_ToolStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.GAME_ToolStrip_Remove = new System.Windows.Forms.ToolStripMenuItem();
             this.PATH_VIEW_CONTEXT.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
@@ -91,7 +91,7 @@ namespace PFSHDDManager
             this.PartitionManagerTab.SuspendLayout();
             this.tableLayoutPanel4.SuspendLayout();
             this.tableLayoutPanel5.SuspendLayout();
-            this.TestStrip1.SuspendLayout();
+            this.GAME_ToolStrip.SuspendLayout();
             this.SuspendLayout();
             // 
             // ICONS_LARGE
@@ -549,12 +549,12 @@ namespace PFSHDDManager
             this.button3.Text = "button3";
             this.button3.UseVisualStyleBackColor = true;
             // 
-            // TestStrip1
+            // GAME_ToolStrip
             // 
-            this.TestStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.GAME_ToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.GAME_ToolStrip_Remove});
-            this.TestStrip1.Name = "TestStrip1";
-            this.TestStrip1.Size = new System.Drawing.Size(118, 26);
+            this.GAME_ToolStrip.Name = "GAME_ToolStrip";
+            this.GAME_ToolStrip.Size = new System.Drawing.Size(118, 26);
             // 
             // GAME_ToolStrip_Remove
             // 
@@ -589,7 +589,7 @@ namespace PFSHDDManager
             this.tableLayoutPanel4.ResumeLayout(false);
             this.tableLayoutPanel5.ResumeLayout(false);
             this.tableLayoutPanel5.PerformLayout();
-            this.TestStrip1.ResumeLayout(false);
+            this.GAME_ToolStrip.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -625,7 +625,7 @@ namespace PFSHDDManager
         private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.ContextMenuStrip TestStrip1;
+        private System.Windows.Forms.ContextMenuStrip GAME_ToolStrip;
         private System.Windows.Forms.ToolStripMenuItem GAME_ToolStrip_Remove;
         private System.Windows.Forms.ContextMenuStrip PFS_ContextMenu;
         private System.Windows.Forms.ToolStripMenuItem createPartitionToolStripMenuItem;

@@ -407,7 +407,7 @@ namespace PFSHDDManager
         {
            if (e.Button == MouseButtons.Left)
            {
-                // At device level, a Game child opens the TestStrip1 menu at the mouse instead of
+                // At device level, a Game child opens the GAME_ToolStrip menu at the mouse instead of
                 // being entered. Any other child becomes the new top of PFSHistory.
                 if (PFSHistory.Peek().Type == File.Types.Device)
                 {
@@ -415,9 +415,7 @@ namespace PFSHDDManager
                     {
 
 
-                        var gamepath = Control.MousePosition;
-
-                        TestStrip1.Show(gamepath.X, Cursor.Position.Y);
+                        GAME_ToolStrip.Show(Control.MousePosition.X, Cursor.Position.Y);
                     }
                     else
                     {
@@ -429,15 +427,12 @@ namespace PFSHDDManager
                 else
                 {
 
-                    // Below device level, files open the TestStrip1 menu and folders are entered.
+                    // Below device level, files open the GAME_ToolStrip menu and folders are entered.
                     // Other types are ignored.
                     if (PFSHistory.Peek().GetChildName(PFS_View.SelectedItems[0].Text).Type == File.Types.File)
                     {
 
-                        var position = Cursor.Position;
-                        var gamepath = Control.MousePosition;
-
-                        TestStrip1.Show(gamepath.X, position.Y);
+                        GAME_ToolStrip.Show(Control.MousePosition.X, Cursor.Position.Y);
                     }
 
 
@@ -553,8 +548,7 @@ namespace PFSHDDManager
         /// </summary>
         private void Get(File Origin, string Dest)
         {
-            File.Types Type = Origin.Type;
-            switch (Type)
+            switch (Origin.Type)
             {
                 case File.Types.Folder:
                     {

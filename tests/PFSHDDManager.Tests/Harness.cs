@@ -116,9 +116,9 @@ namespace PFSHDDManager.Tests
         /// <summary>
         /// The small Remove menu, which no control holds.
         /// </summary>
-        public ContextMenuStrip TestStrip1
+        public ContextMenuStrip GAME_ToolStrip
         {
-            get { return (ContextMenuStrip)typeof(MainForm).GetField("TestStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form); }
+            get { return (ContextMenuStrip)typeof(MainForm).GetField("GAME_ToolStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form); }
         }
 
         public string[] Items(string View)

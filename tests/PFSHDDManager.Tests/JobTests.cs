@@ -129,8 +129,8 @@ namespace PFSHDDManager.Tests
                 Assert.Equal(new[] { "inner.txt" }, H.Items("PFS_View"));
 
                 H.DoubleClick("PFS_View", "inner.txt");
-                Assert.True(H.TestStrip1.Visible);
-                H.TestStrip1.Close();
+                Assert.True(H.GAME_ToolStrip.Visible);
+                H.GAME_ToolStrip.Close();
 
                 foreach (string Up in new[] { "PART", "hdd0:", "hdd0:" })
                 {
@@ -139,8 +139,8 @@ namespace PFSHDDManager.Tests
                 }
 
                 H.DoubleClick("PFS_View", "GAME");
-                Assert.True(H.TestStrip1.Visible);
-                H.TestStrip1.Close();
+                Assert.True(H.GAME_ToolStrip.Visible);
+                H.GAME_ToolStrip.Close();
 
                 H.DoubleClick("PFS_View", "RAW");
                 Assert.Equal(new[] { "Not PFS Partition" }, H.Messages);
@@ -327,7 +327,7 @@ namespace PFSHDDManager.Tests
                 H.DoubleClick("PFS_View", "PART");
                 H.DoubleClick("PFS_View", "folder");
                 H.DoubleClick("PFS_View", "inner.txt");
-                H.TestStrip1.Items["GAME_ToolStrip_Remove"].PerformClick();
+                H.GAME_ToolStrip.Items["GAME_ToolStrip_Remove"].PerformClick();
                 Assert.Empty(H.Items("PFS_View"));
                 Assert.False(System.IO.File.Exists(H.Disk("hdd0/pfs/PART/folder/inner.txt")));
             }
